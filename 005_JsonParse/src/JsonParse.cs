@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json;
+using System.Threading;
+using System.Text;
+
+namespace JsonParse
+{
+    public class JsonParse<T>
+    {
+        private const int FileSize = 100000000;
+        private static MemoryStream fileStream = new MemoryStream();
+        private static StreamWriter outerstr = new StreamWriter(fileStream, Encoding.UTF8, FileSize);
+		private static StreamReader inerstr = new StreamReader(fileStream, Encoding.UTF8, true, FileSize);
+		private static int streamPosition = 0;
+        private static int isError = 0;
+        /// <summary>
+        /// Starts signalled, so it works as a lock shared by JsonPush and JsonPop. These fields are
+        /// static, so every instance with the same T shares one buffer.
+        /// </summary>
+        private static AutoResetEvent jsonEvent = new AutoResetEvent(true);
+        public void JsonPush(string cmd)
+        {
+            Console.WriteLine(cmd);
+            jsonEvent.WaitOne();
+            // JsonPop moves Position to the read point, so the writer must seek back to the end
+            // before appending.
+            fileStream.Position = fileStream.Length;
+            outerstr.Write(cmd);
+            outerstr.Flush();
+            jsonEvent.Set();
+        }
+
+        public IList<T> JsonPop()
+        {
+            jsonEvent.WaitOne();
+            IList<T> list = new List<T>();
+            fileStream.Position = streamPosition;
+            // Each pop builds a fresh reader at streamPosition so nothing buffered by a previous
+            // reader is reused.
+            inerstr = new StreamReader(fileStream, true);
+            JsonTextReader jsonReader = new JsonTextReader(inerstr);
+            jsonReader.SupportMultipleContent = true;
+            int linePosition = 0;
+            while (true)
+            {
+                try
+                {
+                    if (!jsonReader.Read())
+                    {
+                        break;
+                    }
+                    JsonSerializer serializer = new JsonSerializer();
+                    serializer.DefaultValueHandling = DefaultValueHandling.Ignore;
+                    T result = serializer.Deserialize<T>(jsonReader);
+                    list.Add(result);
+                    // The consumed offset comes from LinePosition and is added to streamPosition
+                    // later.
+                    linePosition = jsonReader.LinePosition;
+                    isError = 0;
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine(e.Message);
+                    Console.WriteLine("JsonParse error.");
+                    Console.WriteLine(streamPosition+"***"+linePosition+"**"+outerstr.BaseStream.Length);
+                    try{
+                    byte[] s = new byte[1];
+                    Stream instr=inerstr.BaseStream;
+                    instr.Seek(streamPosition + linePosition, SeekOrigin.Begin);
+                    instr.Read(s, 0, 1);
+                    long count=fileStream.Length-streamPosition;
+                    // The value 123 is the byte for '{'. A failure right at an object start
+                    // usually means the object is not complete yet.
+                    if (s[0] == 123)
+                    {
+                        // After ten such failures in a row at the same start, the object is
+                        // treated as damaged and skipped to the next '{'. Before that, the pop
+                        // stops and waits for more text.
+                        if (isError == 10)
+                        {
+                            linePosition ++;
+                            while (linePosition <=count)
+                            {
+                                instr.Read(s, 0, 1);
+                                if (s[0] == 123)
+                                {
+                                    isError = 0;
+                                    break;
+                                }
+                                linePosition++;
+                            }
+                            // A '{' found within the last five bytes is not trusted yet. The pop
+                            // stops without moving streamPosition.
+                            if (linePosition > count-5)
+                            {
+                                break;
+                            }
+                            streamPosition += linePosition;
+                            linePosition = 0;
+                            fileStream.Position = streamPosition;
+                            inerstr = new StreamReader(fileStream, true);
+                            jsonReader = new JsonTextReader(inerstr);
+                            jsonReader.SupportMultipleContent = true;
+                            continue;
+                        }
+                        // The counter survives across calls because it is static.
+                        isError++;
+                        break;
+                    }
+                    // This handles damage that is not at an object start: the reader skips forward
+                    // to the next '{' and restarts there.
+                    linePosition++;
+                    while (linePosition <= count)
+                        {
+                            instr.Read(s, 0, 1);
+                            if (s[0] == 123)
+                                {
+                                    isError = 0;
+                                    break;
+                                }
+                            linePosition++;
+                        }
+                    if (linePosition > count - 5)
+                        {
+                            break;
+                        }
+                    streamPosition += linePosition;
+                    linePosition = 0;
+                    fileStream.Position = streamPosition;
+                    inerstr = new StreamReader(fileStream, true);
+                    jsonReader = new JsonTextReader(inerstr);
+                    jsonReader.SupportMultipleContent = true;
+                    continue;
+                }
+                catch(Exception){
+                        // If the recovery itself throws, the whole buffer is replaced and any
+                        // unread text is dropped.
+                        fileStream = new MemoryStream();
+                        outerstr = new StreamWriter(fileStream);
+						inerstr = new StreamReader(fileStream, true);
+						break;
+                    }
+                }
+            }
+            streamPosition += linePosition;
+            // The buffer is reset only when everything has been consumed and the read point is
+            // past FileSize, so no pending text is lost.
+            if (streamPosition > FileSize && streamPosition == fileStream.Length)
+            {
+                fileStream = new MemoryStream();
+                outerstr = new StreamWriter(fileStream);
+				inerstr = new StreamReader(fileStream, true);
+				streamPosition = 0;
+            }
+            jsonEvent.Set();
+            return list;
+        }
+    }
+}
