@@ -187,6 +187,8 @@ namespace TCPClient
                 AlarmEventHandler alarm = Alarm;
                 if (alarm != null)
                     alarm.Invoke(buffer, new EventArgs());
+                if (iRceivedDataHandler != null)
+                    iRceivedDataHandler.ReceivedDataHandler(buffer);
             }
             #endregion
         }

@@ -154,6 +154,11 @@ namespace UDPServer
             // Sized once from ThreadDataHandlerNum, so later changes to the property have no
             // effect until the next Start.
             threadDataHandler = new Thread[threadDataHandlerNum];
+            for (int i = 0; iRceivedDataHandler != null && i < threadDataHandlerNum; i++)
+            {
+                threadDataHandler[i] = new Thread(HandlerReceivedData) { IsBackground = true };
+                threadDataHandler[i].Start();
+            }
 
             AsyncBeginReceive();
         }
@@ -290,6 +295,7 @@ namespace UDPServer
                 Array.Copy(tempReceiveData, buffer, len);
 
                 BufferData data = new BufferData(tempRemotePoint, buffer);
+                if (iRceivedDataHandler != null) lock (receivedBuffer) receivedBuffer.Enqueue(data);
 
                 // The sender argument is the BufferData, not this server. Exceptions from
                 // subscribers, or from having none, are swallowed by the catch below.
