@@ -1,4 +1,4 @@
-using NewYmodem;
+using Ymodemu;
 
 using System;
 using System.IO.Ports;
