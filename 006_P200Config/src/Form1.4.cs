@@ -236,7 +236,7 @@ namespace P200Config
                             if (allstrs[1].ToString() == "0")
                                 com1_ppi.Text = "Disable";
                             else if (allstrs[1].ToString() == "1")
-                                com1_ppi.Text = "Ensable";
+                                com1_ppi.Text = "Enable";
                             config_infor_display("COM1 PPI支持:" + com1_ppi.Text);
                         }
                         else if (strs[i].Contains("PPI2_EN"))
@@ -244,7 +244,7 @@ namespace P200Config
                             if (allstrs[1].ToString() == "0")
                                 com2_ppi.Text = "Disable";
                             else if (allstrs[1].ToString() == "1")
-                                com2_ppi.Text = "Ensable";
+                                com2_ppi.Text = "Enable";
                             config_infor_display("COM2 PPI支持:" + com2_ppi.Text);
                         }
                         else if (strs[i].Contains("HARDWARE_VERSION"))          //硬件版本

@@ -790,6 +790,7 @@ namespace P200Config
             if (builder.ToString() != null)
             {
                 seting_analysisquery(builder);//设置和查询解析函数
+                if (devicemodel == 6) P221_GPRS_GPS_analysis(builder);//LoRa配置由它解析
                 Check_analysis(builder);
             }
         }
