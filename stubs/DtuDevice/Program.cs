@@ -46,7 +46,7 @@ namespace DtuDevice
                 "SERVER1_WAIT:60s", "SERVER2_WAIT:60s", "LOGIN_PACK1:login1", "LOGIN_PACK2:login2",
                 "TCP_IP1:127.0.0.1,5001", "TCP_IP2:127.0.0.1,5002", "COM1_PACK:115200,8,NONE,1", "COM2_PACK:115200,8,NONE,1",
                 "TCP_MODE:1", "GPS_MODE:GNRMC", "GPS_WAIT:10s", "GPS_TRANS:TURN OFF", "GPS_FLAG:where", "RESTART_FLAG:reboot",
-                "GPRS_APN:cmnet", "PPI1_EN:0", "PPI2_EN:0", "INTERNET_MODE:DHCP", "IP:0.0.0.0", "SUBNET_MASK:0.0.0.0",
+                "GPRS_APN:cmnet", "RTC_TIM:2026-01-01 00:00:00", "PPI1_EN:0", "PPI2_EN:1", "INTERNET_MODE:DHCP", "IP:0.0.0.0", "SUBNET_MASK:0.0.0.0",
                 "GATEWAY:0.0.0.0", "WIFI_SSID:dtu-net", "WIFI_PWD:12345678" })
                 Set(kv.Substring(0, kv.IndexOf(':')), kv.Substring(kv.IndexOf(':') + 1));
 
