@@ -2,7 +2,8 @@
 // Mono's System.IO.Ports.SerialPort never raises DataReceived and cannot open a pseudo-terminal
 // (setting DTR/RTS on it throws). This launcher runs a program in an AppDomain whose base directory
 // is the program's own folder, with two Harmony patches applied there:
-//   - after SerialPort.Open, a background thread raises DataReceived whenever bytes are waiting;
+//   - after SerialPort.Open, a background thread raises DataReceived whenever bytes are waiting (on the
+//     UI thread when the port was opened on one: Mono's X11 WinForms deadlocks on other threads' drawing);
 //   - SerialPortStream.SetSignal no longer throws.
 // Usage: mono SerialHost.exe <program.exe> [arguments...]
 // Tests call SerialPatches.Apply() in their own process.
@@ -44,13 +45,16 @@ namespace SerialHost
             MethodInfo raise = AccessTools.Method(typeof(SerialPort), "OnDataReceived", new[] { typeof(SerialDataReceivedEventArgs) });
             object args = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
                 BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { SerialData.Chars }, null);
+            SynchronizationContext ui = SynchronizationContext.Current;
             var watcher = new Thread(() =>
             {
                 try
                 {
                     while (__instance.IsOpen)
                     {
-                        if (__instance.BytesToRead > 0)
+                        if (__instance.BytesToRead > 0 && ui != null)
+                            ui.Send(_ => raise.Invoke(__instance, new object[] { args }), null);
+                        else if (__instance.BytesToRead > 0)
                             raise.Invoke(__instance, new object[] { args });
                         Thread.Sleep(10);
                     }

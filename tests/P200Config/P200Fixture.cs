@@ -93,6 +93,7 @@ public class P200Fixture : IDisposable
     {
         Click(radio);
         Click("mode_sure_button");
+        Set("串口号comboBox1", Port);
         Set("波特率comboBox1", "115200");
         Click("打开关闭button");
     }
