@@ -46,6 +46,7 @@ namespace SerialHost
             object args = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
                 BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { SerialData.Chars }, null);
             SynchronizationContext ui = SynchronizationContext.Current;
+            if (ui != null && ui.GetType().Name != "WindowsFormsSynchronizationContext") ui = null;
             var watcher = new Thread(() =>
             {
                 try
