@@ -9,6 +9,15 @@ namespace OPCAutomation
 	[ComImport, DefaultMember("OPCGroups"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("28E68F92-8D75-11D1-8DC3-3C302A000000")]
 	public interface IOPCAutoServer
 	{
+		/// <summary>A collection of OPCGroup objects. This is the default property of the OPCServer object.</summary>
+		[DispId(0)]
+		OPCGroups OPCGroups
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(0), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
 		/// <summary>Returns the IDs of OPC data source servers installed on the specified node (local computer by default).</summary>
 		/// <param name="Node">The DCOM node name of the desired OPC Server host. If this parameter is not provided, the local host is assumed.</param>
 		[DispId(1610743825), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

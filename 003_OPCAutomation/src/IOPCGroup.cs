@@ -9,6 +9,48 @@ namespace OPCAutomation
 	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("28E68F96-8D75-11D1-8DC3-3C302A000000"), DefaultMember("OPCItems")]
 	public interface IOPCGroup
 	{
+		/// <summary>The active state of the group. An active group raises data change for its changing items.</summary>
+		[DispId(1610743812)]
+		bool IsActive
+		{
+			[DispId(1610743812), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1610743812)]
+			[param: In]
+			set;
+		}
+		
+		/// <summary>Whether the group's data changes are raised as events to the client.</summary>
+		[DispId(1610743814)]
+		bool IsSubscribed
+		{
+			[DispId(1610743814), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1610743814)]
+			[param: In]
+			set;
+		}
+		
+		/// <summary>The fastest rate, in milliseconds, at which data changes are sent to the client.</summary>
+		[DispId(1610743825)]
+		int UpdateRate
+		{
+			[DispId(1610743825), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1610743825)]
+			[param: In]
+			set;
+		}
+		
+		/// <summary>A collection of OPCItem objects. This is the default property of the OPCGroup object.</summary>
+		[DispId(0)]
+		OPCItems OPCItems
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(0), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
 		/// <summary>
 		/// Source takes OPCDataSource values: 1 reads the cache and 2 the device. Values and Errors
 		/// come back in the order of ServerHandles, and Qualities and TimeStamps are filled only if
