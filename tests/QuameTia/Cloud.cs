@@ -8,6 +8,8 @@ using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
+namespace QuameTiaTests;
+
 /// <summary>
 /// Behind the activation check: the test's own loopback listener stands in for the cloud. A
 /// TCPClient to it is set as QuameTia's m_TCPClient with the program's ReceivedDataHandler hooked,

@@ -2,6 +2,8 @@ using System;
 using OPCAutomation;
 using Xunit;
 
+namespace QuameTiaTests;
+
 /// <summary>QuameTia's cloud commands against the OPC server stand-in (stubs/OPCServer/OPCServers.json).</summary>
 public class CloudCommandTests
 {

@@ -6,6 +6,8 @@ using System.Net.Sockets;
 using System.Text;
 using Xunit;
 
+namespace QuameTiaTests;
+
 /// <summary>QuameTia.exe run as the README starts it: UDP 13942 in, messages to 127.0.0.1:13940.</summary>
 public class StartTests
 {
