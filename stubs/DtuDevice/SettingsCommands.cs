@@ -1,7 +1,7 @@
 // Stand-in for the DTU modem (not part of the product): its answers to the settings commands of
 // P200Config's tabs 服务器设置, 时间设置, 密码设置, 路由设置, 网络设置, LORA配置, 其它指令 and the PPI lists.
 // Each value is kept under the dump key the tool reads back; the device clock runs on from the
-// last AT+MDRTC=1,<time> (from 2000-01-01 00:00:00 at start).
+// last AT+MDRTC=1,<time> (from the RTC_TIM it starts with), and RTC_TIM in the dump is its last reading.
 using System;
 using System.Globalization;
 
@@ -10,13 +10,14 @@ namespace DtuDevice
     partial class Program
     {
         const string TimeFormat = "yyyy-MM-dd HH:mm:ss";
-        static TimeSpan clock = new DateTime(2000, 1, 1) - DateTime.Now;
+        static TimeSpan clock;
 
         static partial void SettingsCommands()
         {
+            clock = DateTime.ParseExact(Settings["RTC_TIM"], TimeFormat, CultureInfo.InvariantCulture) - DateTime.Now;
             Commands["AT+MDSVWAIT="] = a => Range(Arg(a), 1, 65535) ? SetN("SERVER#_WAIT", a, "s") : ERROR;
-            Commands["AT+MDRTC="] = a => { DateTime t; if (!a.StartsWith("1,") || !DateTime.TryParseExact(a.Substring(2), TimeFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out t)) return ERROR; clock = t - DateTime.Now; return OK; };
-            Commands["AT+MDRTC?"] = a => "RTC_TIM:" + (DateTime.Now + clock).ToString(TimeFormat, CultureInfo.InvariantCulture) + "\r\n" + OK;
+            Commands["AT+MDRTC="] = a => { DateTime t; if (!a.StartsWith("1,") || !DateTime.TryParseExact(a.Substring(2), TimeFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out t)) return ERROR; clock = t - DateTime.Now; return Set("RTC_TIM", a.Substring(2)); };
+            Commands["AT+MDRTC?"] = a => { Set("RTC_TIM", (DateTime.Now + clock).ToString(TimeFormat, CultureInfo.InvariantCulture)); return "RTC_TIM:" + Settings["RTC_TIM"] + "\r\n" + OK; };
             Commands["AT+MDPWD="] = a => a == "0" ? SetPassword("") : a.StartsWith("1,") && a.Length - 2 >= 5 && a.Length - 2 <= 12 ? SetPassword(a.Substring(2)) : ERROR;
             Commands["AT+MDWFSSID="] = a => a.StartsWith("1,") ? Set("WIFI_SSID", a.Substring(2)) : ERROR;
             Commands["AT+MDWFPWD="] = a => a.StartsWith("1,") ? Set("WIFI_PWD", a.Substring(2)) : ERROR;
