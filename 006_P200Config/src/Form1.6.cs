@@ -348,15 +348,14 @@ namespace P200Config {
                 this.获取当前配置button.Enabled = false;
                 this.Send_AT_order_button.Enabled = false;
                 this.toolStripStatusLabel1.Text = "欢迎使用创恒DTU配置工具——P401(4G全网通)";
-                // This branch uses the same devicemodel value (2) and checks the same menu item as
-                // the radioButton2 branch. Anything keyed on devicemodel or on those menu checks
-                // handles the two models the same way.
+                // This branch uses the same devicemodel value (2) as the radioButton2 branch.
+                // Anything keyed on devicemodel handles the two models the same way.
                 this.devicemodel = 2;
                 this.modify_baudrate();
                 this.dTU模块ToolStripMenuItem.Checked = false;
                 this.mC8616ToolStripMenuItem.Checked = false;
-                this.p211双485ToolStripMenuItem.Checked = true;
-                this.p4014GToolStripMenuItem.Checked = false;
+                this.p211双485ToolStripMenuItem.Checked = false;
+                this.p4014GToolStripMenuItem.Checked = true;
                 this.p231ToolStripMenuItem.Checked = false;
                 this.p241ToolStripMenuItem.Checked = false;
                 this.p231LoraToolStripMenuItem.Checked = false;

@@ -39,6 +39,7 @@ public class CoreTests : IClassFixture<P200Fixture>
             Assert.Equal(m.Tabs.Split(' ').Select(n => "tabPage" + n), Tabs());
             Assert.Contains(m.Name, f.Text("statusStrip1") + f.Ui(() => f.Get<ToolStripStatusLabel>("toolStripStatusLabel1").Text));
             Assert.Equal(m.Orders, f.Ui(() => f.Get<ComboBox>("order_comboBox").Items.Count));
+            Assert.True(f.Ui(() => ((ToolStripMenuItem)f.Get<object>(m.Menu)).Checked));
         }
         // from the menu, after P251: each entry switches model, tabs and status
         foreach (var m in models)
