@@ -76,6 +76,7 @@ namespace DtuDevice
                 input.CompleteAdding();
             }) { IsBackground = true };
             reader.Start();
+            if (bootImage != null) Bootloader();   // --boot: as after a power-cycle (Bootloader.cs)
             Console.WriteLine("DTU device on " + link + (Password != "" ? " (password set)" : ""));
 
             var line = new StringBuilder();
