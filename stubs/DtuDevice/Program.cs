@@ -76,8 +76,8 @@ namespace DtuDevice
                 input.CompleteAdding();
             }) { IsBackground = true };
             reader.Start();
-            if (bootImage != null) Bootloader();   // --boot: as after a power-cycle (Bootloader.cs)
             Console.WriteLine("DTU device on " + link + (Password != "" ? " (password set)" : ""));
+            if (bootImage != null) Bootloader();   // --boot: as after a power-cycle (Bootloader.cs)
 
             var line = new StringBuilder();
             while (!input.IsCompleted)
