@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Ports;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -92,5 +94,72 @@ public class UpgradeTests : IClassFixture<P200Fixture>, IDisposable
         Assert.Equal("115200|8|1|None(无)", f.Ui(() => string.Join("|", new[] { "波特率comboBox1", "数据位comboBox1", "停止位comboBox1", "校验位comboBox1" }.Select(n => f.Get<ComboBox>(n).Text))));
         f.Fetch();
         Assert.Contains("COM1_PACK:115200,8,NONE,1", f.Log);
+    }
+
+    // the sender's rules the download rests on: a NAKed block goes out again unchanged, a NAKed EOT is
+    // repeated, and a receiver that keeps NAKing ends the send with a failure after bounded retries
+    [Fact]
+    public async System.Threading.Tasks.Task Ymodem_resends_a_NAKed_block_and_gives_up_on_a_receiver_that_always_NAKs()
+    {
+        var data = new byte[1500];
+        new Random(3).NextBytes(data);
+        File.WriteAllBytes(file, data);
+        var socat = Process.Start("socat", "pty,raw,echo=0,link=/tmp/ymodem-a pty,raw,echo=0,link=/tmp/ymodem-b");
+        try
+        {
+            P200Fixture.Until(() => File.Exists("/tmp/ymodem-a") && File.Exists("/tmp/ymodem-b"), 5000);
+            using (var port = new SerialPort("/tmp/ymodem-a", 115200))
+            using (var rx = new FileStream("/tmp/ymodem-b", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+            {
+                port.Open();
+                var ymodem = new Ymodemu.Ymodem(port) { ReplyTimeout = 500 };
+                Func<int, byte[]> read = n =>
+                {
+                    var b = new byte[n];
+                    for (int got = 0, r; got < n; got += r) if ((r = rx.Read(b, got, n - got)) <= 0) throw new EndOfStreamException();
+                    return b;
+                };
+                Action<byte[]> write = b => { rx.Flush(); rx.Write(b, 0, b.Length); rx.Flush(); };
+                bool ok = true;
+                // the receiver's side, bounded in time (a sender that stops would leave a read waiting)
+                var receiver = System.Threading.Tasks.Task.Run(() =>
+                {
+                    var sender = new System.Threading.Thread(() => ok = ymodem.Send(file));
+                    sender.Start();
+                    write(new byte[] { 0x43 });
+                    Assert.StartsWith(Path.GetFileName(file) + "\01500\0", System.Text.Encoding.ASCII.GetString(read(133), 3, 128));
+                    write(new byte[] { 0x06, 0x43 });
+                    byte[] first = read(1029);
+                    write(new byte[] { 0x15 });
+                    Assert.Equal(first, read(1029));
+                    write(new byte[] { 0x06 });
+                    byte[] last = read(1029);
+                    Assert.Equal(data.Skip(1024), last.Skip(3).Take(476));
+                    Assert.All(last.Skip(3 + 476).Take(1024 - 476), b => Assert.Equal(0x1A, b));
+                    write(new byte[] { 0x06 });
+                    Assert.Equal(new byte[] { 0x04 }, read(1));
+                    write(new byte[] { 0x15 });
+                    Assert.Equal(new byte[] { 0x04 }, read(1));
+                    write(new byte[] { 0x06, 0x43 });
+                    Assert.Equal(new byte[] { 0x01, 0x00, 0xFF }, read(133).Take(3));
+                    write(new byte[] { 0x06 });
+                    Assert.True(sender.Join(5000) && ok);
+
+                    sender = new System.Threading.Thread(() => ok = ymodem.Send(file));
+                    sender.Start();
+                    write(new byte[] { 0x43 });
+                    for (int i = 0; i < 10; i++) { read(133); write(new byte[] { 0x15 }); }
+                    Assert.True(sender.Join(5000));
+                    Assert.False(ok);
+                });
+                Assert.Same(receiver, await System.Threading.Tasks.Task.WhenAny(receiver, System.Threading.Tasks.Task.Delay(20000)));
+                await receiver;
+            }
+        }
+        finally
+        {
+            Process.Start("kill", socat.Id.ToString()).WaitForExit();
+            socat.WaitForExit(5000);
+        }
     }
 }
