@@ -77,6 +77,7 @@ namespace DtuDevice
             }) { IsBackground = true };
             reader.Start();
             Console.WriteLine("DTU device on " + link + (Password != "" ? " (password set)" : ""));
+            if (bootImage != null) Bootloader();   // --boot: as after a power-cycle (Bootloader.cs)
 
             var line = new StringBuilder();
             while (!input.IsCompleted)
