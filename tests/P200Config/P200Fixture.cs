@@ -78,12 +78,13 @@ public class P200Fixture : IDisposable
 
     public string DeviceLog { get { lock (deviceLog) return deviceLog.ToString(); } }
 
-    void Restart(string password)
+    // (re)starts the device stand-in with its extra arguments: a password, or --boot=<image> (power-cycle into the bootloader)
+    public void Restart(string args)
     {
         if (device != null) { device.Kill(); device.WaitForExit(); }
         lock (deviceLog) deviceLog.Clear();
         string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DtuDevice.exe");
-        device = Run("mono", exe + " " + Link + (password == "" ? "" : " " + password));
+        device = Run("mono", exe + " " + Link + (args == "" ? "" : " " + args));
         device.OutputDataReceived += (s, e) => { if (e.Data != null) lock (deviceLog) deviceLog.AppendLine(e.Data); };
         device.BeginOutputReadLine();
         Until(() => DeviceLog.Contains("DTU device on"), 10000);

@@ -4,7 +4,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -55,7 +54,7 @@ public class UpgradeTests : IClassFixture<P200Fixture>, IDisposable
         f.Click("downloadButton");
         Assert.False(f.Ui(() => f.Get<Button>("downloadButton").Enabled));
         // power-cycle: the device restarts in its bootloader
-        typeof(P200Fixture).GetMethod("Restart", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { "--boot=" + image });
+        f.Restart("--boot=" + image);
         Assert.True(f.WaitLog("程序下载成功", 20000), f.Log + f.DeviceLog);
         Assert.Equal(100, f.Ui(() => f.Get<ProgressBar>("DownloadProgressBar").Value));
         Assert.Equal(data, File.ReadAllBytes(image));
