@@ -66,12 +66,14 @@ namespace DtuDevice
             SettingsCommands();
             UpgradeCommands();
 
-            port = new FileStream(link, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            // one stream a direction: Mono's FileStream mixes up its buffer when one thread reads while another writes
+            port = new FileStream(link, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+            var line_in = new FileStream(link, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
             var reader = new Thread(() =>
             {
                 byte[] buf = new byte[4096];
                 int n;
-                try { while ((n = port.Read(buf, 0, buf.Length)) > 0) for (int i = 0; i < n; i++) input.Add(buf[i]); }
+                try { while ((n = line_in.Read(buf, 0, buf.Length)) > 0) for (int i = 0; i < n; i++) input.Add(buf[i]); }
                 catch (IOException) { }
                 input.CompleteAdding();
             }) { IsBackground = true };
