@@ -151,16 +151,16 @@ public class P200Fixture : IDisposable
         return d;
     }
 
-    public void Close(Form d) { d.Invoke((Action)(() => d.Close())); Until(() => !Application.OpenForms.Cast<Form>().Contains(d), 5000); }
+    public void Close(Form d) { Ui(() => d.Close()); Until(() => !Application.OpenForms.Cast<Form>().Contains(d), 5000); }
 
     public void Password(string text)
     {
         Form d = Dialog();
-        d.Invoke((Action)(() =>
+        Ui(() =>
         {
             ((TextBox)typeof(Form2).GetField("textBox1", Any).GetValue(d)).Text = text;
             ((Button)typeof(Form2).GetField("button1", Any).GetValue(d)).PerformClick();
-        }));
+        });
         Until(() => !Application.OpenForms.Cast<Form>().Contains(d), 5000);
     }
 

@@ -32,13 +32,15 @@ public class UpgradeTests : IClassFixture<P200Fixture>, IDisposable
     {
         UpgradeTab();
         Assert.Equal("tabPage12", f.Ui(() => f.Get<TabControl>("tabControl1").SelectedTab.Name));
+        // Mono's file dialog opens on the desktop folder and stops at a message box when it is missing (a new machine)
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         f.ClickAsync("button1");
         Form d = f.Dialog();
-        d.Invoke((Action)(() =>
+        f.Ui(() =>
         {
             All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
             ((Button)d.AcceptButton).PerformClick();
-        }));
+        });
         Assert.True(P200Fixture.Until(() => f.Text("pathTextBox") == file, 5000), f.Text("pathTextBox"));
     }
 

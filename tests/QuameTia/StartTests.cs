@@ -16,6 +16,7 @@ public class StartTests
         var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuameTia.exe") + "\"")
         { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
         psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+        psi.EnvironmentVariables["LANG"] = "C.UTF-8";
         return Process.Start(psi);
     }
 
