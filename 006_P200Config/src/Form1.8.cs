@@ -289,7 +289,5 @@ namespace P200Config
         private System.Windows.Forms.Button 进入通讯模式button;
         private System.Windows.Forms.Button 进入配置模式button;
         private System.Windows.Forms.Button 打开关闭button;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }

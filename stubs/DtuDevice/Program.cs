@@ -7,7 +7,7 @@
 // mode every command of the table below gets "OK"/"ERROR" and its value is kept in memory under its
 // dump key, and "AT+MDPSET?" dumps all keys as "KEY:value" lines (LoRa keys first, at the lines the
 // tool's LoRa parser reads). A command ends at CR/LF or after a short idle gap. Replies go out in
-// one write, never echoing the command.
+// one write; only the dump echoes its command as its first line, the tool's parsers read it so.
 // Other files extend the table in their partial method, one line a command, e.g.
 //   Commands["AT+MDSVWAIT="] = a => SetN("SERVER#_WAIT", a, "s");
 using System;

@@ -6,10 +6,11 @@ using System.Windows.Forms;
 using Xunit;
 
 // Issue 3: the core session of P200Config against the device stand-in.
-public class CoreTests : IClassFixture<P200Fixture>
+public class CoreTests : IClassFixture<P200Fixture>, IDisposable
 {
     readonly P200Fixture f;
     public CoreTests(P200Fixture f) { this.f = f; }
+    public void Dispose() { f.NoErrors(); }
 
     string[] Tabs() { return f.Ui(() => f.Get<TabControl>("tabControl1").TabPages.Cast<TabPage>().Select(p => p.Name).ToArray()); }
 
@@ -17,6 +18,8 @@ public class CoreTests : IClassFixture<P200Fixture>
     public void Start_shows_only_mode_selection_and_each_model_its_tabs_status_and_commands()
     {
         f.Reset();
+        var size = f.Ui(() => f.Form.ClientSize);
+        Assert.True(size.Width >= 772 && size.Height >= 601, "window " + size);
         Assert.Equal(new[] { "tabPage7" }, Tabs());
         f.ClickAsync("mode_sure_button");
         Form d = f.Dialog();

@@ -13,6 +13,7 @@
 //   Fetch()               获取当前配置, waits until the whole dump is parsed
 //   Dialog(), Close(d)    the open MessageBox / Form2 (waits for it), and closing it; Password(text) answers Form2
 //   DeviceLog             what the device received and answered ("<< cmd   >> reply" lines)
+//   NoErrors()            where each test ends (its class's Dispose): fails it if a Form1 handler threw
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -120,7 +121,8 @@ public class P200Fixture : IDisposable
     public void Set(string name, string text) { Ui(() => Get<Control>(name).Text = text); }
 
     public void Click(string name) { Ui(() => Press(name)); }
-    public void ClickAsync(string name) { ui.BeginInvoke((Action)(() => Press(name))); }
+    // Mono keeps an exception of a BeginInvoke for an EndInvoke nobody calls: it goes to Errors instead
+    public void ClickAsync(string name) { ui.BeginInvoke((Action)(() => { try { Press(name); } catch (Exception e) { lock (Errors) Errors.Add(e); } })); }
 
     void Press(string name)
     {
@@ -162,6 +164,14 @@ public class P200Fixture : IDisposable
             ((Button)typeof(Form2).GetField("button1", Any).GetValue(d)).PerformClick();
         });
         Until(() => !Application.OpenForms.Cast<Form>().Contains(d), 5000);
+    }
+
+    public void NoErrors()
+    {
+        Ui(() => Application.DoEvents());
+        Exception[] e;
+        lock (Errors) { e = Errors.ToArray(); Errors.Clear(); }
+        Xunit.Assert.True(e.Length == 0, "a Form1 handler threw:\n" + string.Join("\n", e.Select(x => x.ToString())));
     }
 
     public static bool Until(Func<bool> done, int ms)

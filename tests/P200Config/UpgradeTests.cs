@@ -14,7 +14,7 @@ public class UpgradeTests : IClassFixture<P200Fixture>, IDisposable
     readonly string file = Path.GetTempFileName(), image = Path.GetTempFileName();
     public UpgradeTests(P200Fixture f) { this.f = f; }
 
-    public void Dispose() { File.Delete(file); File.Delete(image); }
+    public void Dispose() { File.Delete(file); File.Delete(image); f.NoErrors(); }
 
     // P211 with the port open and config mode entered (which unlocks the tabs), then 设备升级
     void UpgradeTab()
