@@ -170,7 +170,7 @@ namespace TCPClient
                 printf("ReceiveCallback:" + excp.Message);
             }
             // Zero bytes means the server closed the connection; no receive is posted again and no
-            // event fires, though clientStart stays true in that case.
+            // event fires, and the client is closed below so that clientStart turns false.
             if (bytesRead > 0)
             {
                 Byte[] tempBuffDAT = new byte[bytesRead];
@@ -189,6 +189,11 @@ namespace TCPClient
                     alarm.Invoke(buffer, new EventArgs());
                 if (iRceivedDataHandler != null)
                     iRceivedDataHandler.ReceivedDataHandler(buffer);
+            }
+            else if (clientStart)
+            {
+                clientStart = false;
+                Close();
             }
             #endregion
         }

@@ -51,4 +51,22 @@ public class TCPClientTests
         }
         listener.Stop();
     }
+
+    [Fact]
+    public void Server_closing_the_link_ends_the_client()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var client = new TCPClient.TCPClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+        client.Start();
+        using (var server = listener.AcceptTcpClient())
+        {
+            for (int i = 0; i < 50 && !client.ClientStart; i++) Thread.Sleep(20);
+            Assert.True(client.ClientStart);
+            server.Close();
+            for (int i = 0; i < 50 && client.ClientStart; i++) Thread.Sleep(20);
+            Assert.False(client.ClientStart);       // the programs' timers reconnect on this
+        }
+        listener.Stop();
+    }
 }
