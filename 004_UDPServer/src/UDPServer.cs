@@ -271,6 +271,12 @@ namespace UDPServer
                 // completes.
                 server.BeginReceiveFrom(tempReceiveData, 0, server.ReceiveBufferSize, SocketFlags.None, ref tempRemotePoint, new AsyncCallback(AsyncReceiveCallback), this);
             }
+            catch (SocketException)
+            {
+                // e.g. the reset an unreachable port reports for an earlier send: it fails this
+                // post only, so receiving goes on with a new one.
+                AsyncBeginReceive();
+            }
             catch { }
         }
 
@@ -287,7 +293,6 @@ namespace UDPServer
                 if (!serverStart) return;
 
 
-                AsyncBeginReceive();
                 int len = server.EndReceiveFrom(iar, ref tempRemotePoint);
                 // Copies exactly len bytes so each event gets its own array. A 5-byte datagram
                 // yields a 5-byte array.
@@ -295,11 +300,18 @@ namespace UDPServer
                 Array.Copy(tempReceiveData, buffer, len);
 
                 BufferData data = new BufferData(tempRemotePoint, buffer);
+                // Posted only now: the next receive reuses tempReceiveData and tempRemotePoint.
+                AsyncBeginReceive();
                 if (iRceivedDataHandler != null) lock (receivedBuffer) receivedBuffer.Enqueue(data);
 
                 // The sender argument is the BufferData, not this server. Exceptions from
                 // subscribers, or from having none, are swallowed by the catch below.
                 Alarm(data, new EventArgs());//触发事件
+            }
+            catch (SocketException)
+            {
+                // EndReceiveFrom failed (e.g. an unreachable port's reset): go on with the next datagram.
+                AsyncBeginReceive();
             }
             catch
             {

@@ -64,4 +64,40 @@ public class UDPServerTests
             Assert.Throws<SocketException>(() => Receive(peer));
         }
     }
+
+    [Fact]
+    public void Datagrams_in_quick_succession_keep_their_own_bytes_and_sender()
+    {
+        using (var a = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+        using (var b = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+        {
+            int port = FreePort();
+            var server = new UDPServer.UDPServer(port);
+            var got = new BlockingCollection<UDPServer.BufferData>();
+            server.Alarm += (s, e) => got.Add((UDPServer.BufferData)s);
+            server.Start();
+            try
+            {
+                var sent = new System.Collections.Generic.List<string>();
+                for (int i = 0; i < 200; i++)
+                {
+                    var peer = i % 2 == 0 ? a : b;
+                    string text = ((IPEndPoint)peer.Client.LocalEndPoint).Port + ":" + new string((char)('a' + i % 26), 1 + i % 50);
+                    sent.Add(text);
+                    peer.Send(Encoding.ASCII.GetBytes(text), text.Length, new IPEndPoint(IPAddress.Loopback, port));
+                }
+                var received = new System.Collections.Generic.List<string>();
+                for (int i = 0; i < 200; i++)
+                {
+                    Assert.True(got.TryTake(out var d, 5000), "datagram " + i + " not raised");
+                    string text = Encoding.ASCII.GetString(d.Data);
+                    Assert.StartsWith(((IPEndPoint)d.RemoteEndPoint).Port + ":", text);
+                    received.Add(text);
+                }
+                sent.Sort(); received.Sort();
+                Assert.Equal(sent, received);
+            }
+            finally { server.Stop(); }
+        }
+    }
 }
