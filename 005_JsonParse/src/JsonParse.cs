@@ -55,9 +55,8 @@ namespace JsonParse
                     serializer.DefaultValueHandling = DefaultValueHandling.Ignore;
                     T result = serializer.Deserialize<T>(jsonReader);
                     list.Add(result);
-                    // The consumed offset comes from LinePosition and is added to streamPosition
-                    // later.
-                    linePosition = jsonReader.LinePosition;
+                    // The consumed offset, in bytes, is added to streamPosition later.
+                    linePosition = ByteOffset(jsonReader.LineNumber, jsonReader.LinePosition);
                     isError = 0;
                 }
                 catch (Exception e)
@@ -81,7 +80,7 @@ namespace JsonParse
                         if (isError == 10)
                         {
                             linePosition ++;
-                            while (linePosition <=count)
+                            while (linePosition < count)
                             {
                                 instr.Read(s, 0, 1);
                                 if (s[0] == 123)
@@ -112,7 +111,7 @@ namespace JsonParse
                     // This handles damage that is not at an object start: the reader skips forward
                     // to the next '{' and restarts there.
                     linePosition++;
-                    while (linePosition <= count)
+                    while (linePosition < count)
                         {
                             instr.Read(s, 0, 1);
                             if (s[0] == 123)
@@ -140,6 +139,8 @@ namespace JsonParse
                         fileStream = new MemoryStream();
                         outerstr = new StreamWriter(fileStream);
 						inerstr = new StreamReader(fileStream, true);
+						streamPosition = 0;
+						linePosition = 0;
 						break;
                     }
                 }
@@ -156,6 +157,22 @@ namespace JsonParse
             }
             jsonEvent.Set();
             return list;
+        }
+
+        /// <summary>
+        /// Bytes from streamPosition up to the reader's line and column (counted in characters,
+        /// after a byte-order mark that the reader skips).
+        /// </summary>
+        private static int ByteOffset(int lineNumber, int column)
+        {
+            string text = Encoding.UTF8.GetString(fileStream.GetBuffer(), streamPosition, (int)fileStream.Length - streamPosition);
+            int index = text.Length > 0 && text[0] == '\uFEFF' ? 1 : 0;
+            for (int line = 1; line < lineNumber; line++)
+            {
+                index = text.IndexOfAny(new[] { '\r', '\n' }, index) + 1;
+                if (text[index - 1] == '\r' && index < text.Length && text[index] == '\n') index++;
+            }
+            return Encoding.UTF8.GetByteCount(text.Substring(0, index + column));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 public class JsonParseTests
@@ -27,5 +28,28 @@ public class JsonParseTests
         var got = p.JsonPop();
         Assert.Contains(got, m => m.a == 1);
         Assert.Contains(got, m => m.a == 4);
+    }
+
+    public class Msg3 { public string s; }
+    public class Msg4 { public int a; }
+
+    [Fact]
+    public void Pop_resumes_after_line_breaks_non_ascii_and_the_byte_order_mark()
+    {
+        var p = new JsonParse.JsonParse<Msg3>();
+        p.JsonPush("{\"s\":\"é1\"}\r\n{\"s\":\n\"温度\"}");
+        Assert.Equal(new[] { "é1", "温度" }, p.JsonPop().Select(m => m.s));
+        p.JsonPush("{\"s\":\"3\"}");
+        Assert.Equal(new[] { "3" }, p.JsonPop().Select(m => m.s));
+    }
+
+    [Fact]
+    public void Pop_after_trailing_damage_keeps_the_next_object_whole()
+    {
+        var p = new JsonParse.JsonParse<Msg4>();
+        p.JsonPush("{\"a\":1}]]");
+        Assert.Equal(new[] { 1 }, p.JsonPop().Select(m => m.a));
+        p.JsonPush("{\"a\":2}");
+        Assert.Equal(new[] { 2 }, p.JsonPop().Select(m => m.a));
     }
 }
