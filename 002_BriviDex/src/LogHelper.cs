@@ -61,10 +61,9 @@ namespace BriviDex
                 // Encoding.Default is the machine's ANSI code page, so the same text can produce
                 // different bytes on different systems.
                 byte[] byts = System.Text.Encoding.Default.GetBytes(LogTxt);
-                fs.Write(byts, 0, byts.Length);
-                // If Write throws, Close is skipped and the stream stays open until finalized; the
-                // empty catch hides this.
-                fs.Close();
+                // Closed even when Write throws, so the file is not left open for later lines.
+                try { fs.Write(byts, 0, byts.Length); }
+                finally { fs.Close(); }
 
             }
             catch { }//写入异常不做任何处理
