@@ -9,9 +9,8 @@ namespace P200Config
         /// <summary>
         /// Parses a query reply in one of two layouts. If the reply contains "OK", it is read as
         /// fixed-position "KEY:value" lines split on '\r'. Otherwise it is read as an AT-style
-        /// response, where each setting sits at a fixed index. Both branches index fixed positions
-        /// beyond the length guard. A reply with fewer lines than the layout expects throws
-        /// IndexOutOfRangeException, which this method does not catch.
+        /// response, where each setting sits at a fixed index. A reply with fewer lines than the
+        /// layout expects is not read.
         /// </summary>
         private void p211_analysisquery(StringBuilder str)
         {
@@ -21,9 +20,8 @@ namespace P200Config
                 // checks therefore use Contains rather than equality, and the raw values may carry
                 // surrounding whitespace.
                 string[] lines = str.ToString().Split('\r');
-                // The guard only ensures that lines 1 and 2 exist. Lines 3 to 13 are indexed
-                // anyway, so a complete reply needs at least 14 lines.
-                if (lines.Length > 2)
+                // Lines 1 to 13 are indexed, so a complete reply needs at least 14 lines.
+                if (lines.Length > 13)
                 {
                     // Only the text between the first and second ':' is taken. A packet value that
                     // itself contains ':' is cut short at that colon.
@@ -182,18 +180,19 @@ namespace P200Config
             }
             else
             {
-                // Removing every CRLF pair means only lone '\n' characters remain to separate the
-                // fields in the next split. A line ending in CRLF is merged with its neighbour.
+                // CRLF pairs are removed before the '+' split, as for the other models, so no
+                // field carries a line ending.
                 str = str.Replace("\r\n", string.Empty);
-                string[] parts = str.ToString().Split('\n');
-                if (parts.Length > 1)
+                string[] parts = str.ToString().Split('+');
+                // Parts 1 to 6 are indexed below.
+                if (parts.Length > 6)
                 {
                     // The fields after the mode are comma-separated. Index 1 is logged as the
                     // heartbeat time and index 5 as the wait time, so at least six fields are
                     // required.
                     string[] mdcfg = parts[1].Split(',');
-                    // This is an exact comparison, so a leading '+', a space difference or any
-                    // other mode number skips the log line silently.
+                    // This is an exact comparison, so a space difference or any other mode number
+                    // skips the log line silently.
                     if (mdcfg[0].ToString() == "MDCFG: 1")
                     {
                         config_infor_display("心跳时间:" + mdcfg[1].ToString() + ",等待时间:" + mdcfg[5].ToString() + ",非自动连接");
@@ -311,7 +310,8 @@ namespace P200Config
             if (str.ToString().Contains("OK"))
             {
                 string[] lines = str.ToString().Split('\r');
-                if (lines.Length > 2)
+                // Lines 1 to 11 are indexed.
+                if (lines.Length > 11)
                 {
                     string[] heartPack1 = lines[1].Split(':');
                     if (heartPack1[0].Contains("HEART_PACK1"))
@@ -520,7 +520,8 @@ namespace P200Config
                 // before the first result, typically an echo or nothing, and the results
                 // themselves from index 1 onward.
                 string[] parts = str.ToString().Split('+');
-                if (parts.Length > 1)
+                // Parts 1 to 6 are indexed below.
+                if (parts.Length > 6)
                 {
                     string[] mdcfg = parts[1].Split(',');
                     if (mdcfg[0].ToString() == "MDCFG: 1")
@@ -617,10 +618,9 @@ namespace P200Config
 
         /// <summary>
         /// Parses the query reply for this model: one "KEY:value" line per setting, split on '\n'.
-        /// Every line from index 3 up to 14 is read without a length check, so a reply of at least
-        /// 15 lines is required. Anything shorter throws IndexOutOfRangeException, even though the
-        /// guard only checks for more than 2 lines. The GPS line is read from index 14, so indices
-        /// 12 and 13 are skipped in this layout. A reply without "OK" is ignored entirely.
+        /// Lines 1 to 14 are read, so a reply of fewer than 15 lines is not read. The GPS line is
+        /// read from index 14, so indices 12 and 13 are skipped in this layout. A reply without
+        /// "OK" is ignored entirely.
         /// </summary>
         private void p401_analysisquery(StringBuilder str)
         {
@@ -630,7 +630,7 @@ namespace P200Config
                 // with CRLF. This is why key checks use Contains and value fields are trimmed
                 // where they are compared.
                 string[] lines = str.ToString().Split('\n');
-                if (lines.Length > 2)
+                if (lines.Length > 14)
                 {
                     string[] heartPack1 = lines[1].Split(':');
                     if (heartPack1[0].Contains("HEART_PACK1"))

@@ -153,7 +153,7 @@ namespace P200Config
                             // The device counts modes from 1 and the combo box from 0, e.g. "3"
                             // selects index 2 ("双链路模式"). int.Parse throws on a non-numeric value.
                             Tcp_mode_comboBox1.SelectedIndex = int.Parse(allstrs[1].ToString()) - 1;
-                            config_infor_display("透传模式:" + Tcp_mode_comboBox1.SelectedValue);
+                            config_infor_display("透传模式:" + Tcp_mode_comboBox1.Text);
                         }
                         else if (strs[i].Contains("GPS_FLAG"))        //定位信息查询指令      
                         {
@@ -370,11 +370,6 @@ namespace P200Config
             com1_seting.Visible = true;
             com2_seting.Visible = true;
             groupBox_GPS.Visible = false;
-            // This index is set while the old item list is still loaded, and the list is replaced
-            // further down. The selection is therefore made against the previous list.
-            gps_mode_comboBox1.SelectedIndex = 0;
-
-            gps_trans_comboBox2.SelectedIndex = 3;
             Obtainfileinfor();                          //获取系统文件信息  
             Tcp_mode_comboBox1.Items.Clear();
             // Tcp_mode items are in device order: the TCP_MODE reply value minus 1 indexes this
@@ -386,6 +381,10 @@ namespace P200Config
             // This item order is what the GPS_TRANS parsing indexes into. "关闭" must stay at index
             // 5.
             gps_trans_comboBox2.Items.AddRange(new object[] { "COM1", "COM2", "TCP1", "TCP2", "TCP1 & TCP2", "关闭" });
+            // Selected once the lists are refilled, which clears any earlier selection.
+            gps_mode_comboBox1.SelectedIndex = 0;
+
+            gps_trans_comboBox2.SelectedIndex = 3;
             配置信息textBox1.Text = "一般操作流程：\r\n1、串口连接、模块上电；\r\n2、选择设备要使用的配置模式，点击确定；\r\n3、选择当前设备对应的串口号、波特率、数据位、停止位、校验位；；\r\n4、打开串口，待指示灯亮起点击进入配置模式；\r\n5、获取当前配置；\r\n6、配置设备信息；\r\n注意：点击进入配置模式后，如果不返回“OK”，则证明配置失败，无法对设备进行配置；需要检查串口号、波特率、校验位是否正确！\r\n";
         }
 

@@ -186,11 +186,12 @@ namespace P200Config
         /// </summary>
         private void button2_Click(object sender, EventArgs e)  // 2 心跳包配置  p211,p212
         {
+            int intv;
             if (心跳时间2textBox1.Text == "")
             {
                 config_infor_display("请正确输入,内容不能为空！");
             }
-            else if (Convert.ToInt32(心跳时间2textBox1.Text.Trim()) < 1 || Convert.ToInt32(心跳时间2textBox1.Text.Trim()) > 60)
+            else if (!int.TryParse(心跳时间2textBox1.Text.Trim(), out intv) || intv < 1 || intv > 60)
             {
                 config_infor_display("心跳时间应该在1-60s之间！");
             }
@@ -206,16 +207,16 @@ namespace P200Config
         }
         private void 校验位comboBox1_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            switch (校验位comboBox1.SelectedIndex.ToString())
+            switch (校验位comboBox1.SelectedItem.ToString())
             {
                 case "None(无)":
-                    Serial_Port.Parity = (Parity)Convert.ToInt32("None");
+                    Serial_Port.Parity = Parity.None;
                     break;
                 case "Odd(奇)":
-                    Serial_Port.Parity = (Parity)Convert.ToInt32("Odd");
+                    Serial_Port.Parity = Parity.Odd;
                     break;
                 case "Even(偶)":
-                    Serial_Port.Parity = (Parity)Convert.ToInt32("Even");
+                    Serial_Port.Parity = Parity.Even;
                     break;
                 default:
                     break;
@@ -241,6 +242,7 @@ namespace P200Config
         }
         private void gps_wait_button2_Click(object sender, EventArgs e)   //配置GPS定时发送等待时间
         {
+            int intv;
             if (devicemodel == 0 || devicemodel == 1 || devicemodel == 4)  //p201,p211,p014
             {
                 // An empty box is rejected. Otherwise the trimmed value must be between 1 and 3600
@@ -249,7 +251,7 @@ namespace P200Config
                 {
                     config_infor_display("输入的时间不能为空！\r\n");
                 }
-                else if (Convert.ToInt32(Gps_wait_textBox1.Text.Trim()) < 1 || Convert.ToInt32(Gps_wait_textBox1.Text.Trim()) > 3600)
+                else if (!int.TryParse(Gps_wait_textBox1.Text.Trim(), out intv) || intv < 1 || intv > 3600)
                 {
                     config_infor_display("输入的时间应在 1-3600 之间！\r\n");
                 }

@@ -98,10 +98,6 @@ namespace P200Config {
                 this.com1_seting.Visible = true;
                 this.com2_seting.Visible = true;
                 this.groupBox_GPS.Visible = false;
-                this.gps_mode_comboBox1.SelectedIndex = 0;
-                this.gps_trans_comboBox2.SelectedIndex = 3;
-                // Obtainfileinfor runs after the GPS combo boxes are given their selections and
-                // before they are cleared and refilled below.
                 Obtainfileinfor();
                 // Cleared before AddRange so switching models repeatedly leaves exactly four link
                 // modes.
@@ -116,6 +112,9 @@ namespace P200Config {
                 this.gps_trans_comboBox2.Items.Clear();
                 // Output targets for GPS data. The last entry turns the output off.
                 this.gps_trans_comboBox2.Items.AddRange(new object[] { "COM1", "COM2", "TCP1", "TCP2", "TCP1 & TCP2", "关闭" });
+                // Selected once the lists are refilled, which clears any earlier selection.
+                this.gps_mode_comboBox1.SelectedIndex = 0;
+                this.gps_trans_comboBox2.SelectedIndex = 3;
                 // The same operating instructions are shown for every model. Step 4 requires the
                 // indicator to be lit before entering config mode, and the note says a missing
                 // "OK" reply means the serial settings are wrong.
@@ -160,8 +159,7 @@ namespace P200Config {
                 this.tabPage8.Parent = null;
                 this.tabPage9.Parent = null;
                 this.tabPage10.Parent = null;
-                // tabPage13 is not detached in this branch. If an earlier radioButton5
-                // confirmation attached it, it stays visible.
+                this.tabPage13.Parent = null;
                 this.tabPage12.Parent = null;
                 // Resulting tab order: tabPage11, 5, 1, 2, 3.
                 this.tabPage5.Parent = this.tabControl1;
@@ -381,10 +379,10 @@ namespace P200Config {
                 this.tabPage1.Parent = this.tabControl1;
                 this.tabPage2.Parent = this.tabControl1;
                 this.tabPage3.Parent = this.tabControl1;
-                // tabPage13 is attached only in this branch. The radioButton6 and radioButton8
-                // branches detach it explicitly. The radioButton2, radioButton3, radioButton4 and
-                // radioButton7 branches never touch it, so there it keeps whatever state an
-                // earlier confirmation left.
+                // tabPage13 is attached only in this branch. The radioButton1, radioButton2,
+                // radioButton6, radioButton7 and radioButton8 branches detach it explicitly. The
+                // radioButton3 and radioButton4 branches never touch it, so there it keeps whatever
+                // state an earlier confirmation left.
                 this.tabPage13.Parent = this.tabControl1;
                 this.order_comboBox.Items.Clear();
                 this.Getatorder();
@@ -527,8 +525,9 @@ namespace P200Config {
                 this.tabPage9.Parent = null;
                 this.tabPage10.Parent = null;
                 this.tabPage12.Parent = null;
-                // Only tabPage9 is reattached for LoRa, so apart from tabPage11 and any tabPage13
-                // left from before, it is the only tab shown.
+                this.tabPage13.Parent = null;
+                // Only tabPage9 is reattached for LoRa, so apart from tabPage11 it is the only tab
+                // shown.
                 this.tabPage9.Parent = this.tabControl1;
                 this.打电话label25.Visible = false;
                 this.打电话与否comboBox1.Visible = false;

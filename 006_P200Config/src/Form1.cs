@@ -456,13 +456,12 @@ namespace P200Config
         /// <param name="e"></param>
         private void 心跳等待自动配置button1_Click(object sender, EventArgs e)
         {
-            // Only the empty string is caught here. Text that is not a number makes
-            // Convert.ToInt32 below throw instead of logging a message.
+            int intv;
             if (心跳时间textBox1.Text == "")
             {
                 config_infor_display("请正确输入,内容不能为空！");
             }
-            else if (Convert.ToInt32(心跳时间textBox1.Text.Trim()) < 1 || Convert.ToInt32(心跳时间textBox1.Text.Trim()) > 60)
+            else if (!int.TryParse(心跳时间textBox1.Text.Trim(), out intv) || intv < 1 || intv > 60)
             {
                 config_infor_display("心跳时间应该在1-60s之间！");
             }
@@ -724,11 +723,17 @@ namespace P200Config
             Send_Msg_textBox.Clear();
         }
         /// <summary>
-        /// SerialPort raises DataReceived on a worker thread, not the UI thread. This handler
-        /// sleeps first so a whole reply can arrive, then reads it all in one call.
+        /// SerialPort raises DataReceived on a worker thread, not the UI thread, so the handler
+        /// passes itself to the UI thread. It sleeps first so a whole reply can arrive, then reads
+        /// it all in one call.
         /// </summary>
         private void serial_port_receive_data(object sender, SerialDataReceivedEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new SerialDataReceivedEventHandler(serial_port_receive_data), sender, e);
+                return;
+            }
             StringBuilder builder = new StringBuilder();
             // Every devicemodel from 0 to 7 sets 150 ms below, so 100 ms applies only to values
             // outside that range.

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -72,6 +73,13 @@ public class CoreTests : IClassFixture<P200Fixture>, IDisposable
         var sp = f.Get<SerialPort>("Serial_Port");
         Assert.Equal(new object[] { true, P200Fixture.Port, 9600, 7, StopBits.Two, Parity.Even, "关闭串口", true },
             f.Ui(() => new object[] { sp.IsOpen, sp.PortName, sp.BaudRate, sp.DataBits, sp.StopBits, sp.Parity, f.Text("打开关闭button"), f.Get<Button>("进入配置模式button").Enabled }));
+        f.Ui(() =>   // the user picks Odd(奇) on the open port
+        {
+            var c = f.Get<ComboBox>("校验位comboBox1");
+            c.SelectedIndex = 1;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        });
+        Assert.Equal(Parity.Odd, f.Ui(() => sp.Parity));
         f.Click("打开关闭button");
         Assert.Equal(new object[] { false, "打开串口", false }, f.Ui(() => new object[] { sp.IsOpen, f.Text("打开关闭button"), f.Get<Button>("进入配置模式button").Enabled }));
     }
@@ -153,7 +161,9 @@ public class CoreTests : IClassFixture<P200Fixture>, IDisposable
         var mistakes = new[] {
             "心跳时间textBox1= Heart_beat_button1 请正确输入,内容不能为空！", "心跳时间2textBox1=70 Heart_beat_button2 心跳时间应该在1-60s之间！",
             "心跳包textBox1=" + new string('x', 61) + " Heart_pack_button1 内容长度应在", "addr_textBox1= Addr_port_button1 请正确输入,且内容不能为空！",
-            "Gps_wait_textBox1=0 gps_wait_button2 1-3600", "gps_flag_textBox2= gps_flag_button4 输入的查询指令不能为空" };
+            "Gps_wait_textBox1=0 gps_wait_button2 1-3600", "gps_flag_textBox2= gps_flag_button4 输入的查询指令不能为空",
+            "心跳时间textBox1=99999999999 Heart_beat_button1 心跳时间应该在1-60s之间！", "心跳时间2textBox1=99999999999 Heart_beat_button2 心跳时间应该在1-60s之间！",
+            "Gps_wait_textBox1=abc gps_wait_button2 1-3600" };
         foreach (string line in mistakes)
         {
             string[] w = line.Split(' ');
