@@ -17,7 +17,7 @@ namespace QuameTia
     {
         private static Dictionary<String, OPCHelper> opcServerDictionary = new Dictionary<string, OPCHelper>();
         private static AutoResetEvent openEvent = new AutoResetEvent(true);          //打开锁
-        private static AutoResetEvent closeEvent = new AutoResetEvent(true);          //关闭锁
+        private static AutoResetEvent closeEvent = openEvent;                         //关闭锁，与打开锁为同一把锁
         private static TCPClient.TCPClient m_TCPClient;                          //TCP客户端
 
         private static UDPServer.UDPServer m_socketServer;
@@ -105,11 +105,13 @@ namespace QuameTia
                             SendToProcess("QuameTia正在重连云端服务器！！！");
 
                             isConnect = true;
+                            openEvent.WaitOne();
                             foreach (String key in opcServerDictionary.Keys)
                             {
                                 if (opcServerDictionary[key].isStart)
                                     opcServerDictionary[key].Stop();
                             }
+                            openEvent.Set();
                         }
                         else
                         {
@@ -120,6 +122,7 @@ namespace QuameTia
                                 if (isConnect)
                                 {
                                     isConnect = false;
+                                    openEvent.WaitOne();
                                     foreach (String key in opcServerDictionary.Keys)
                                     {
                                         JsonResponse jr = new JsonResponse("open", key, false, "Open " + key + " Ok. Already Open\r\n");
@@ -128,6 +131,7 @@ namespace QuameTia
                                         if (opcServerDictionary[key].isStart == false)
                                             opcServerDictionary[key].Start();
                                     }
+                                    openEvent.Set();
                                 }
                             }
                         }
@@ -303,6 +307,7 @@ namespace QuameTia
             }
             catch (Exception ex)
             {
+                printf(ex.Message);
             }
         }
 
@@ -467,7 +472,10 @@ namespace QuameTia
                         break;
                     }
                     catch
-                    { }
+                    {
+                        response.err = true;
+                        response.data = "close " + response.port + " error.";
+                    }
                 }
             }
             closeEvent.Set();
@@ -477,6 +485,7 @@ namespace QuameTia
         static JsonResponse Send(JsonResponse response)
         {
             String port = response.port;
+            openEvent.WaitOne();
             foreach (String key in opcServerDictionary.Keys)
             {
                 if (key == port)
@@ -485,7 +494,9 @@ namespace QuameTia
                     break;
                 }
             }
-            response.err = false;
+            // 端口未打开时没有写入
+            response.err = !opcServerDictionary.ContainsKey(port);
+            openEvent.Set();
             response.datas.Clear();
             return response;
         }
@@ -499,7 +510,7 @@ namespace QuameTia
                 {
                     if (key == port)
                     {                    
-                        string arr = opcServerDictionary[key].SetItemActivate(response.data.Split(','));
+                        string arr = opcServerDictionary[key].SetItemActivate((response.data ?? "").Split(','));
                         if((arr != null) && (arr.Length == response.data.Length) || ((arr == null)&&((response.data == null)||(response.data ==""))))
                         {
                             response.err = false;
@@ -537,8 +548,8 @@ namespace QuameTia
             {
                 if (dataItem[serverHandle].Activated)
                 {
-                    json.Append("\""+ dataItem[serverHandle].ItemID + "\":{");
-                    json.Append("\"Value\":\"" + dataItem[serverHandle].Value.Replace("\\", @"\\") + "\"," );
+                    json.Append(Newtonsoft.Json.JsonConvert.ToString(dataItem[serverHandle].ItemID) + ":{");
+                    json.Append("\"Value\":" + Newtonsoft.Json.JsonConvert.ToString(dataItem[serverHandle].Value) + "," );
                     json.Append("\"TimeStamp\":\"" + dataItem[serverHandle].TimeStamp + "\"");
                     json.Append("},");
                     isOk = true;
@@ -564,7 +575,8 @@ namespace QuameTia
             bool isOk = false;
             foreach (int serverHandle in dataItem.Keys)
             {
-                json.Append(dataItem[serverHandle].ItemID);
+                string itemID = Newtonsoft.Json.JsonConvert.ToString(dataItem[serverHandle].ItemID);
+                json.Append(itemID, 1, itemID.Length - 2);
                 json.Append(",");
                 isOk = true;
             }

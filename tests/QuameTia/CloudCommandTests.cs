@@ -89,6 +89,27 @@ public class CloudCommandTests
     }
 
     [Fact]
+    public void A_value_with_quotes_is_pushed_as_valid_json()
+    {
+        using (var cloud = new Cloud())
+        {
+            cloud.Command("open", "Sim.OPCServer.1", "100");
+            cloud.Command("subscription", "Sim.OPCServer.1", "Line1.Product");
+            try
+            {
+                cloud.Send("{\"cmd\":\"send\",\"port\":\"Sim.OPCServer.1\",\"datas\":{\"Line1.Product\":\"say \\\"hi\\\"\"}}");
+                Assert.False((bool)cloud.Next("send")["err"]);
+                cloud.Next("receive", m => (string)m["data"]["Line1.Product"]["Value"] == "say \"hi\"");
+            }
+            finally
+            {
+                cloud.Send("{\"cmd\":\"send\",\"port\":\"Sim.OPCServer.1\",\"datas\":{\"Line1.Product\":\"A-100\"}}");
+                System.Threading.Thread.Sleep(500);
+            }
+        }
+    }
+
+    [Fact]
     public void Close_reports_ok_then_already_close()
     {
         using (var cloud = new Cloud())
