@@ -83,7 +83,7 @@ namespace BrirorenVComService
             StringBuilder sb = new StringBuilder();
             sb.Append("{\"cmd\":\"status\",\"result\":{");
             bool flag = false;
-            foreach (VirtualPort vp in virtualPortList)
+            foreach (VirtualPort vp in virtualPortList.ToArray())
             {
                 sb.Append("\"" + vp.PortName + "\":{");
                 sb.Append("\"IsOpened\":" + vp.port.IsOpened.ToString().ToLower() + ",");
@@ -333,8 +333,9 @@ namespace BrirorenVComService
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                printf(ex.Message);
             }
             
         }
@@ -449,7 +450,7 @@ namespace BrirorenVComService
 
         public static void onRxChar(int count)
         {
-            foreach (VirtualPort vp in virtualPortList)
+            foreach (VirtualPort vp in virtualPortList.ToArray())
             {
                 VSPReceiveDelegate vSPReceiveDelegate = new VSPReceiveDelegate(VSPRead);
                 vSPReceiveDelegate(vp);
@@ -459,7 +460,7 @@ namespace BrirorenVComService
         private static void ReceiveFromDevice(object sender, SerialDataReceivedEventArgs e)
         {
             SerialPort sp = (SerialPort)sender;
-            foreach (string name in localportList.Keys)
+            foreach (string name in localportList.Keys.ToArray())
             {
                 if (sp.PortName == name)
                 {
@@ -620,7 +621,7 @@ namespace BrirorenVComService
         public static void VSPTimeOut(Object source, System.Timers.ElapsedEventArgs e)
         {
             var currentTimer = (System.Timers.Timer)source;
-            foreach (VirtualPort vp in virtualPortList)
+            foreach (VirtualPort vp in virtualPortList.ToArray())
             {
                 if (vp.timer == currentTimer)
                 {
@@ -754,9 +755,9 @@ namespace BrirorenVComService
                     if (name == port)
                     {
                         f = true;
-                        byte[] SendData = StrToToHexBytes(dr.data);
                         try
                         {
+                            byte[] SendData = StrToToHexBytes(dr.data);
                             localportList[name].port.Write(SendData, 0, SendData.Length);
                             rs = new JsonResponse("send", port, false, dr.data);
                             return rs;
@@ -867,7 +868,7 @@ namespace BrirorenVComService
         public static void LSPTimeOut(Object source, System.Timers.ElapsedEventArgs e)
         {
             var currentTimer = (System.Timers.Timer)source;
-            foreach (string NP in localportList.Keys)
+            foreach (string NP in localportList.Keys.ToArray())
             {
                 if (localportList[NP].timer == currentTimer)
                 {
@@ -921,7 +922,7 @@ namespace BrirorenVComService
         private static byte[] StrToToHexBytes(string hexString)
         {
             if (hexString.Length % 2 != 0)
-                hexString = hexString + " ";
+                hexString = hexString.Insert(hexString.Length - 1, "0");
             byte[] returnBytes = new byte[hexString.Length / 2];
             for (int i = 0; i < returnBytes.Length; i++)
                 returnBytes[i] = Convert.ToByte(hexString.Substring(i * 2, 2), 16);

@@ -259,6 +259,10 @@ public class BrirorenVComServiceTests : IClassFixture<VComFixture>
                 var buf = new byte[3];
                 for (int n = 0; n < 3;) n += device.Read(buf, n, 3 - n);
                 Assert.Equal("ABC", Encoding.ASCII.GetString(buf));
+                cloud.Send("send", "/dev/ttyUSB5", "410");   // an odd count: the last digit is a byte of its own
+                Reply(cloud.Expect("send"), false);
+                for (int n = 0; n < 2;) n += device.Read(buf, n, 2 - n);
+                Assert.Equal(new byte[] { 0x41, 0x00 }, buf.Take(2));
 
                 device.Write(new byte[] { 0x10, 0x20 }, 0, 2);
                 string received = "";
