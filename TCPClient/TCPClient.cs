@@ -65,14 +65,14 @@ namespace TCPClient
             {
                 IPAddress ipAddress = IPAddress.Parse(serverIP);
 
-                IPEndPoint localEndPoint = new IPEndPoint(ipAddress, serverPort);
+                IPEndPoint remoteEndPoint = new IPEndPoint(ipAddress, serverPort);
                 //创建socket
                 client = new Socket(AddressFamily.InterNetwork,
                              SocketType.Stream, ProtocolType.Tcp);
                 //分配缓冲区
                 tempReceiveData = new byte[client.ReceiveBufferSize];
                 //连接
-                client.BeginConnect(localEndPoint, new AsyncCallback(ConnectCallback), client);
+                client.BeginConnect(remoteEndPoint, new AsyncCallback(ConnectCallback), client);
 
             }
             catch (Exception e)
@@ -223,7 +223,7 @@ namespace TCPClient
                 Socket client = (Socket)ar.AsyncState;
 
                 // Complete sending the data to the remote device.
-                int bytesSent = client.EndSend(ar);
+                client.EndSend(ar);
             }
             catch (Exception e)
             {
