@@ -35,15 +35,15 @@ namespace BriviDex
         {
             try
             {
-                //文件路径
-                string file_path = AppDomain.CurrentDomain.BaseDirectory.ToString() + "log";//日志保存在当前程序集根目录中log文件夹
+                //日志文件夹路径
+                string dir_path = AppDomain.CurrentDomain.BaseDirectory + "log";//日志保存在当前程序集根目录中log文件夹
                 //目录不存在时创建
-                if (!System.IO.Directory.Exists(file_path))
+                if (!System.IO.Directory.Exists(dir_path))
                 {
-                    System.IO.Directory.CreateDirectory(file_path);
+                    System.IO.Directory.CreateDirectory(dir_path);
                 }
 
-                string filePath = file_path + "\\" + GetLogfile();
+                string filePath = dir_path + "\\" + GetLogfile();
                 System.IO.FileStream fs;
                 //文件不存在时创建
                 if (!System.IO.File.Exists(filePath))
