@@ -345,10 +345,9 @@ namespace UDPServer
         {
             try
             {
-                byte[] buffer = data;
                 // A null or malformed ip throws here and is swallowed, so nothing is sent.
                 EndPoint remotePoint = new IPEndPoint(IPAddress.Parse(ip), port);
-                server.BeginSendTo(buffer, 0, buffer.Length, SocketFlags.None, remotePoint, new AsyncCallback(AsyncSendCallback), this);
+                server.BeginSendTo(data, 0, data.Length, SocketFlags.None, remotePoint, new AsyncCallback(AsyncSendCallback), this);
             }
             catch { }
         }
