@@ -512,54 +512,54 @@ namespace P200Config
                 string[] response_str = str.ToString().Split(new char[] { '\r' });
                 if (response_str.Length > 2)
                 {
-                    string[] heart_pack_1 = response_str[1].Split(new char[] { ':' });
-                    if (heart_pack_1[0].Contains("WORK_MODE"))
+                    string[] work_mode = response_str[1].Split(new char[] { ':' });
+                    if (work_mode[0].Contains("WORK_MODE"))
                     {
                         // The work mode number minus one is the combo index, for example "2" gives
                         // index 1. The log line then reads back the item now selected.
-                        this.work_comboBox.SelectedIndex = int.Parse(heart_pack_1[1].ToString().Trim()) -1;
+                        this.work_comboBox.SelectedIndex = int.Parse(work_mode[1].ToString().Trim()) -1;
                         config_infor_display("工作模式:" + this.work_comboBox.SelectedItem.ToString());//工作模式
                     }
-                    string[] heart_pack_2 = response_str[2].Split(new char[] { ':' });
-                    if (heart_pack_2[0].Contains("TX_ADDR"))
+                    string[] tx_address = response_str[2].Split(new char[] { ':' });
+                    if (tx_address[0].Contains("TX_ADDR"))
                     {
-                        config_infor_display("发送数据地址:" + heart_pack_2[1].ToString());//发送数据地址
-                        this.tx_addr.Text = heart_pack_2[1].ToString().Trim();
+                        config_infor_display("发送数据地址:" + tx_address[1].ToString());//发送数据地址
+                        this.tx_addr.Text = tx_address[1].ToString().Trim();
                     }
-                    string[] heart1_wait = response_str[3].Split(new char[] { ':' });
-                    if (heart1_wait[0].Contains("RX_ADDR"))
+                    string[] rx_address = response_str[3].Split(new char[] { ':' });
+                    if (rx_address[0].Contains("RX_ADDR"))
                     {
-                        config_infor_display("接收数据地址:" + heart1_wait[1].ToString());//接收数据地址
-                        this.rx_addr.Text = heart1_wait[1].ToString().Trim();
+                        config_infor_display("接收数据地址:" + rx_address[1].ToString());//接收数据地址
+                        this.rx_addr.Text = rx_address[1].ToString().Trim();
                     }
-                    string[] heart2_wait = response_str[4].Split(new char[] { ':' });
-                    if (heart2_wait[0].Contains("SF_FLAG"))
+                    string[] sf_flag = response_str[4].Split(new char[] { ':' });
+                    if (sf_flag[0].Contains("SF_FLAG"))
                     {
-                        config_infor_display("扩频因子:" + heart2_wait[1].ToString());//扩频因子
-                        this.extend_effect.Text = heart2_wait[1].ToString().Trim() ;
+                        config_infor_display("扩频因子:" + sf_flag[1].ToString());//扩频因子
+                        this.extend_effect.Text = sf_flag[1].ToString().Trim() ;
                     }
-                    string[] login_pack1 = response_str[5].Split(new char[] { ':' });
-                    if (login_pack1[0].Contains("BW_FLAG"))
+                    string[] bw_flag = response_str[5].Split(new char[] { ':' });
+                    if (bw_flag[0].Contains("BW_FLAG"))
                     {
-                        config_infor_display("带宽:" + login_pack1[1].ToString());//带宽
-                        this.bandwith.Text = login_pack1[1].ToString().Trim();
+                        config_infor_display("带宽:" + bw_flag[1].ToString());//带宽
+                        this.bandwith.Text = bw_flag[1].ToString().Trim();
                     }
-                    string[] login_pack2 = response_str[6].Split(new char[] { ':' });//发射功率
-                    if (login_pack2[0].Contains("SEND_POWER"))
+                    string[] send_power = response_str[6].Split(new char[] { ':' });//发射功率
+                    if (send_power[0].Contains("SEND_POWER"))
                     {
                         // The text before the first 'd' is kept, for example "20dBm" gives "20".
-                        string[] tcp_ip1_str = login_pack2[1].Split(new char[] { 'd' });
-                        config_infor_display("发射功率:" + tcp_ip1_str[0].ToString());
-                        this.power.Text = tcp_ip1_str[0].ToString().Trim();
+                        string[] power_value = send_power[1].Split(new char[] { 'd' });
+                        config_infor_display("发射功率:" + power_value[0].ToString());
+                        this.power.Text = power_value[0].ToString().Trim();
                     }
-                    string[] tcp_ip2 = response_str[7].Split(new char[] { ':' });
-                    if (tcp_ip2[0].Contains("WAKEUP_TIME")) //模块唤醒间隔
+                    string[] wakeup_time = response_str[7].Split(new char[] { ':' });
+                    if (wakeup_time[0].Contains("WAKEUP_TIME")) //模块唤醒间隔
                     {
                         // The text before the first 'm' is kept, for example "2000ms" gives
                         // "2000".
-                        string[] tcp_ip2_str = tcp_ip2[1].Split(new char[] { 'm' });
-                        config_infor_display("模块唤醒间隔：" + tcp_ip2_str[0].ToString());
-                        this.wakeup.Text = tcp_ip2_str[0].ToString().Trim();
+                        string[] wakeup_value = wakeup_time[1].Split(new char[] { 'm' });
+                        config_infor_display("模块唤醒间隔：" + wakeup_value[0].ToString());
+                        this.wakeup.Text = wakeup_value[0].ToString().Trim();
                     }
                 }
             }
@@ -907,12 +907,12 @@ namespace P200Config
                         config_infor_display("GPS查询发送的指令为：" + gps_flag[1].ToString() + "\r\n");
                         this.gps_flag_textBox2.Text = gps_flag[1].ToString().Trim();
                     }
-                    string[] gps_apn = response_str[16].Split(new char[] { ':' });
+                    string[] apn = response_str[16].Split(new char[] { ':' });
                     // The APN value is trimmed for the box but logged as received.
-                    if (gps_apn[0].Contains("GPRS_APN"))
+                    if (apn[0].Contains("GPRS_APN"))
                     {
-                        config_infor_display("APN参数为：" + gps_apn[1].ToString() + "\r\n");
-                        this.apn_textBox.Text = gps_apn[1].ToString().Trim();
+                        config_infor_display("APN参数为：" + apn[1].ToString() + "\r\n");
+                        this.apn_textBox.Text = apn[1].ToString().Trim();
                     }
                     this.配置信息textBox1.ScrollToCaret();
                 }
