@@ -143,13 +143,13 @@ namespace P200Config
             // The buffer holds 100 characters. A longer stored value comes back cut short, and a
             // missing key comes back as the empty default.
             StringBuilder temp = new StringBuilder(100);
-            int i = GetPrivateProfileString(Section, Key, "", temp, 100, inifilepath);
+            GetPrivateProfileString(Section, Key, "", temp, 100, inifilepath);
             return temp.ToString();
         }
         // 使用说明
         private void dTU使用说明ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("  1．选择串口号、波特率、数据位、停止位、校验位，打开串口，点击进入配置模式。\r\n  2．进入配置模式后，获取当前配置（修改参数）。\r\n  3．用户串口：修改波特率、校验位 ，修改成功后自动保存设置，手动修改上方波特率和校验位，继续进行操作\r\n  4．服务器设置：用户可自己修改参数，详情可见说明文档。\r\n  5. 进入通讯模式。\r\n  6．其它说明：\r\n    (1) 软件可以发送标准的AT指令进行设置；\r\n    (2) 其它详细说明可参见模块用户手册与软件使用说明；\r\n    (3) 使用说明查询网址：http://www.dtu-vendor.example/service/down.html。\r\n", "帮助--P222(NBIoT+GPS)使用说明");
+            MessageBox.Show(使用说明, "帮助--P222(NBIoT+GPS)使用说明");
         }
 
         //mc8616
@@ -160,16 +160,16 @@ namespace P200Config
 
         private void p211双485使用说明ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("  1．选择串口号、波特率、数据位、停止位、校验位，打开串口，点击进入配置模式。\r\n  2．进入配置模式后，获取当前配置（修改参数）。\r\n  3．用户串口：修改波特率、校验位 ，修改成功后自动保存设置，手动修改上方波特率和校验位，继续进行操作\r\n  4．服务器设置：用户可自己修改参数，详情可见说明文档。\r\n  5. 进入通讯模式。\r\n  6．其它说明：\r\n    (1) 软件可以发送标准的AT指令进行设置；\r\n    (2) 其它详细说明可参见模块用户手册与软件使用说明；\r\n    (3) 使用说明查询网址：http://www.dtu-vendor.example/service/down.html。\r\n", "帮助--P211(GPRS)使用说明");
+            MessageBox.Show(使用说明, "帮助--P211(GPRS)使用说明");
         }
 
         private void p221GPRSGPS使用说明ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("  1．选择串口号、波特率、数据位、停止位、校验位，打开串口，点击进入配置模式。\r\n  2．进入配置模式后，获取当前配置（修改参数）。\r\n  3．用户串口：修改波特率、校验位 ，修改成功后自动保存设置，手动修改上方波特率和校验位，继续进行操作\r\n  4．服务器设置：用户可自己修改参数，详情可见说明文档。\r\n  5. 进入通讯模式。\r\n  6．其它说明：\r\n    (1) 软件可以发送标准的AT指令进行设置；\r\n    (2) 其它详细说明可参见模块用户手册与软件使用说明；\r\n    (3) 使用说明查询网址：http://www.dtu-vendor.example/service/down.html。\r\n", "帮助--P212(GPRS+GPS)使用说明");
+            MessageBox.Show(使用说明, "帮助--P212(GPRS+GPS)使用说明");
         }
         private void p4014G使用说明ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("  1．选择串口号、波特率、数据位、停止位、校验位，打开串口，点击进入配置模式。\r\n  2．进入配置模式后，获取当前配置（修改参数）。\r\n  3．用户串口：修改波特率、校验位 ，修改成功后自动保存设置，手动修改上方波特率和校验位，继续进行操作\r\n  4．服务器设置：用户可自己修改参数，详情可见说明文档。\r\n  5. 进入通讯模式。\r\n  6．其它说明：\r\n    (1) 软件可以发送标准的AT指令进行设置；\r\n    (2) 其它详细说明可参见模块用户手册与软件使用说明；\r\n    (3) 使用说明查询网址：http://www.dtu-vendor.example/service/down.html。\r\n", "帮助--P401(4G)使用说明");
+            MessageBox.Show(使用说明, "帮助--P401(4G)使用说明");
         }
         // 关于
         private void 关于ToolStripMenuItem_Click(object sender, EventArgs e)
