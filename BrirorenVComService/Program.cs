@@ -524,7 +524,7 @@ namespace BrirorenVComService
                 {
                     VSPortAx vp = vsps[port];
 
-                    byte[] SendData = StrToToHexBytes(dr.data);
+                    byte[] SendData = HexStrToBytes(dr.data);
                     vp.WriteArray(SendData);
                     rs = new JsonResponse("write", port, false, dr.data);
                 }
@@ -757,7 +757,7 @@ namespace BrirorenVComService
                         f = true;
                         try
                         {
-                            byte[] SendData = StrToToHexBytes(dr.data);
+                            byte[] SendData = HexStrToBytes(dr.data);
                             localportList[name].port.Write(SendData, 0, SendData.Length);
                             rs = new JsonResponse("send", port, false, dr.data);
                             return rs;
@@ -919,7 +919,7 @@ namespace BrirorenVComService
         }
 
 
-        private static byte[] StrToToHexBytes(string hexString)
+        private static byte[] HexStrToBytes(string hexString)
         {
             if (hexString.Length % 2 != 0)
                 hexString = hexString.Insert(hexString.Length - 1, "0");
@@ -934,7 +934,7 @@ namespace BrirorenVComService
             foreach (string s in PortNamelist)
             {
                 VSPortAx vp = vsps[s];
-                bool ok = vp.Delete();
+                vp.Delete();
             }
             SendToProcess("BrirorenVComService服务关闭！");
             Thread.Sleep(1000);
